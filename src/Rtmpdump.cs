@@ -98,7 +98,7 @@ namespace alsaTor
         /// </summary>
         /// <param name="value">La valeur</param>
         /// <returns>La valeur entre guillemets</returns>
-        private static string QuoteArgument(string value)
+        internal static string QuoteArgument(string value)
         {
             // Double quotes inside the value are removed, not escaped, so the value cannot end the
             // quoted argument early. A null value becomes an empty pair of quotes: a"b gives "ab".

@@ -16,6 +16,10 @@ namespace alsaTor
         public TF1Config()
         {
             InitializeComponent();
+            txtTF1HomeUrl.Text = Settings.Default.TF1HomeUrl;
+            txtTF1WatInterface.Text = Settings.Default.TF1WatInterface;
+            txtTF1GetUrlParam.Text = Settings.Default.TF1GetUrlParam;
+            textps.Text = Settings.Default.DownloadFolder;
         }
 
         private void image1_MouseDown(object sender, System.Windows.Input.MouseButtonEventArgs e)

@@ -578,7 +578,10 @@ namespace alsaTor
 
 		private void btDl_MouseDown(object sender, MouseButtonEventArgs e)
 		{
-
+			for(int i=0;i<Grille.SelectedItems.Count;i++)
+			{
+				((EmissionHelper)Grille.SelectedItems[i]).Download();
+			}
 		}
 		public void WaitCursor()
 		{

@@ -57,11 +57,10 @@ namespace alsaTor
                 this._oStream.application = Properties.Settings.Default.M6Application;
             }
 
-            // This check comes second, so when both settings are on, M6mediaserver replaces
-            // M6Application.
+            // M6mediaserver replaces the server name, as in EmissionHelper.
             if (Properties.Settings.Default.M6usemediaserver)
             {
-                this._oStream.application = Properties.Settings.Default.M6mediaserver;
+                this._oStream.servername = Properties.Settings.Default.M6mediaserver;
             }
 
             this._videoURL = sender.VideoUrl;
