@@ -182,6 +182,7 @@ namespace alsaTor
                 w.ArteConfig = Read<videos>(Settings.Default.ArteHomeUrl + "videos.xml");
 
                 Invoke(new Window1.CleanCatCallBack(w.CleanCat));
+                Invoke(new Action(w.CleanGrid));
                 for (int i = 0; i < w.ArteConfig.video.Length && !this._stop; i++)
                 {
                     Invoke(new Window1.AddHelperCallBack(w.AddHelper), EmissionHelper.ConvertArte(w.ArteConfig.video[i]));
