@@ -20,6 +20,7 @@ namespace alsaTor
             chkM6useApplication.IsChecked = Settings.Default.M6useApplication;
             chkM6usemediaserver.IsChecked = Settings.Default.M6usemediaserver;
             chkM6useswfVfy.IsChecked = Settings.Default.M6useswfVfy;
+            txtM6swfVfy.Text = Settings.Default.M6swfVfy;
         }
 
         private void image1_MouseDown(object sender, System.Windows.Input.MouseButtonEventArgs e)
@@ -33,6 +34,7 @@ namespace alsaTor
             Settings.Default.M6useApplication = chkM6useApplication.IsChecked == true;
             Settings.Default.M6usemediaserver = chkM6usemediaserver.IsChecked == true;
             Settings.Default.M6useswfVfy = chkM6useswfVfy.IsChecked == true;
+            Settings.Default.M6swfVfy = txtM6swfVfy.Text;
             Settings.Default.Save();
             Close();
         }

@@ -26,6 +26,8 @@ namespace alsaTor
                 ICryptoTransform encryptor = des.CreateDecryptor();
                 byte[] cipher = Convert.FromBase64String(strBase64);
                 byte[] plaintext = encryptor.TransformFinalBlock(cipher, 0, cipher.Length);
+                encryptor.Dispose();
+                des.Dispose();
                 // Keeps everything up to the last byte above 10. For example, "AB" followed by six
                 // 0x06 bytes gives "AB". Index 0 is never tested, so if no byte from index 1 on
                 // exceeds 10 the result stays empty.

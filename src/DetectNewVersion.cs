@@ -74,9 +74,10 @@ namespace alsaTor
         /// <returns>Une chaine - version</returns>
         private static int GetVersionInFile()
         {
-            // Exactly five characters are read after the tag: "<CurrentVersion>1.2.3" gives
-            // "1.2.3", then 123.
-            string str = _infoInFile.Substring(_infoInFile.IndexOf(TAG_VERSION) + TAG_VERSION.Length, 5);
+            // The text is read from the tag to the next "<": "<CurrentVersion>1.10.3</" gives
+            // "1.10.3", then 1010003.
+            int start = _infoInFile.IndexOf(TAG_VERSION) + TAG_VERSION.Length;
+            string str = _infoInFile.Substring(start, _infoInFile.IndexOf("<", start) - start);
             return TransformVersionToInt(str);
         }
 
@@ -108,8 +109,9 @@ namespace alsaTor
         /// <returns>la version en entier</returns>
         private static int TransformVersionToInt(string version)
         {
-            // The dots are removed before parsing, so "1.2.3" becomes 123.
-            return int.Parse(version.Replace(".", string.Empty));
+            // Each part takes three digits before the dots are removed, so "1.2.3" becomes
+            // 1002003 and "1.10.0" stays above "1.9.0".
+            return int.Parse(string.Join(string.Empty, Array.ConvertAll(version.Split('.'), part => part.PadLeft(3, '0'))));
         }
     }
 }

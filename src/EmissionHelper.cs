@@ -632,12 +632,12 @@ namespace alsaTor
                         int indexstart = m.IndexOf("(");
                         int indexstop = m.IndexOf("%");
                         // Takes the text between the first "(" and the first "%". A line ending in
-                        // "(45.6%)" yields "45.6", which becomes "45,6" and is parsed with the
-                        // current culture, so this expects a comma decimal separator.
+                        // "(45.6%)" yields "45.6", which becomes "45,6" and is parsed as French,
+                        // whatever the machine's culture.
                         string pstr = m.Substring(indexstart + 1, indexstop - indexstart - 1);
                         pstr = pstr.Replace(".", ",");
 
-                        value = double.Parse(pstr);
+                        value = double.Parse(pstr, System.Globalization.CultureInfo.GetCultureInfo("fr-FR"));
                         // A started transfer never reports below 1, so 0 stays reserved for a
                         // cancelled download, a line without "%" or a parse failure.
                         if (value < 1)
@@ -646,10 +646,11 @@ namespace alsaTor
                     else if (sender.GetType().Name == "Wpro")
                     {
                         int indexstop = m.IndexOf("%");
-                        // Takes the two characters before the first "%": "45%" gives "45", and "
-                        // 7%" gives " 7", which double.Parse accepts because leading white space
-                        // is allowed by default.
-                        string pstr = m.Substring(indexstop - 2, 2);
+                        // Takes the three characters before the first "%", where wget writes the
+                        // percentage on three columns: "100%" gives "100", and "  7%" gives "  7",
+                        // which double.Parse accepts because leading white space is allowed by
+                        // default.
+                        string pstr = m.Substring(indexstop - 3, 3);
                         pstr = pstr.Replace(".", ",");
 
                         value = double.Parse(pstr);

@@ -85,11 +85,17 @@ namespace alsaTor
         public void Stop()
         {
             // If Start was never called, this does nothing; if Start failed on its first call, p
-            // is still null and this also does nothing.
+            // is still null and this also does nothing. A process that has already finished is
+            // not killed, only closed, and p is reset so that a second call does nothing.
             if (this.p != null)
             {
-                this.p.Kill();
+                if (!this.p.HasExited)
+                {
+                    this.p.Kill();
+                }
+
                 this.p.Close();
+                this.p = null;
             }
         }
 

@@ -65,9 +65,8 @@ namespace alsaTor
 
             this._videoURL = sender.VideoUrl;
             this._currentEmission = CurrentEmission;
-            // Resume is always on. The SWF address is null, so when M6useswfVfy is set, the line
-            // carries -W with an empty quoted value.
-            this._RtmpDump = new Rtmpdump(this._outputFile, this._videoURL, null, Properties.Settings.Default.M6useswfVfy, true);
+            // Resume is always on. When M6useswfVfy is set, the line carries -W with M6swfVfy.
+            this._RtmpDump = new Rtmpdump(this._outputFile, this._videoURL, Properties.Settings.Default.M6swfVfy, Properties.Settings.Default.M6useswfVfy, true);
         }
 
         /// <summary>

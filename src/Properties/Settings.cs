@@ -96,6 +96,14 @@ namespace alsaTor.Properties
         }
 
         [UserScopedSetting()]
+        [DefaultSettingValue("")]
+        public string M6swfVfy
+        {
+            get { return (string)this["M6swfVfy"]; }
+            set { this["M6swfVfy"] = value; }
+        }
+
+        [UserScopedSetting()]
         [DefaultSettingValue("http://localhost:8080/FTV/")]
         public string FTVHomeUrl
         {

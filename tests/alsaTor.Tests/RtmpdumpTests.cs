@@ -1,3 +1,5 @@
+using System.Diagnostics;
+using System.Reflection;
 using Xunit;
 
 namespace alsaTor.Tests
@@ -20,10 +22,22 @@ namespace alsaTor.Tests
         [Fact]
         public void GetParameters_RemovesQuotesAndGivesNullAsEmpty()
         {
-            // m6Dl passe une adresse SWF nulle
             Rtmpdump r = new Rtmpdump("C:\\dl\\\"a\".flv", "rtmp://h/\"v\"", null, true, false);
 
             Assert.Equal(" -o \"C:\\dl\\a.flv\" -r \"rtmp://h/v\" -W \"\"", r.GetParameters());
+        }
+
+        [Fact]
+        public void Stop_AfterRtmpdumpHasFinished_CanBeCalledAgain()
+        {
+            Rtmpdump r = new Rtmpdump("a.flv", "u", null, false, true);
+            // Start lance le process par son nom ; ici un process déjà terminé prend sa place
+            Process fini = Process.Start("true");
+            fini.WaitForExit();
+            typeof(Rtmpdump).GetField("p", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(r, fini);
+
+            r.Stop();
+            r.Stop();
         }
     }
 }
